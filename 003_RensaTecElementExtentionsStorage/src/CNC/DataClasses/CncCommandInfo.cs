@@ -1,0 +1,70 @@
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using RensaTec.ElementExtentions.StorageClasses.CNC.DataClasses.CncCommandInfoEditor;
+using System.Runtime.CompilerServices;
+
+namespace RensaTec.ElementExtentions.StorageClasses.CNC.DataClasses
+{
+    public class CncCommandInfo : INotifyPropertyChanged
+    {
+        /// <summary>
+        /// No setter raises this event, so a bound view sees new values only when it binds again.
+        /// </summary>
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        private CncCommand command;
+        private double commandLength;
+        private double dimensionFromStartEnd;
+        private double commandTolerance;
+        /// <summary>
+        /// Starts empty rather than null for the parameterless constructor, though the setter still
+        /// accepts null.
+        /// </summary>
+        private string commandCode = "";
+
+        /// <summary>
+        /// Leaves Command at its default and every numeric value at zero.
+        /// </summary>
+        public CncCommandInfo()
+        {
+
+        }
+        /// <summary>
+        /// Values are stored as given, with no range or null checks.
+        /// </summary>
+        public CncCommandInfo(CncCommand command, string commandCode, double dimensionFromStartEnd, double commandLength, double commandTolerance)
+        {
+            Command = command;
+            CommandCode = commandCode;
+            DimensionFromStartEnd = dimensionFromStartEnd;
+            CommandLength = commandLength;
+            CommandTolerance = commandTolerance;
+        }
+        public CncCommand Command
+        {
+            get => command;
+            set => command = value;
+        }
+        public string CommandCode
+        {
+            get => commandCode;
+            set => commandCode = value;
+        }
+        public double DimensionFromStartEnd
+        {
+            get => dimensionFromStartEnd;
+            set => dimensionFromStartEnd = value;
+        }
+        public double CommandTolerance
+        {
+            get => commandTolerance;
+            set => commandTolerance = value;
+        }
+        public double CommandLength
+        {
+            get => commandLength;
+            set => commandLength = value;
+        }
+    }
+}
