@@ -9,7 +9,7 @@ namespace RensaTec.ElementExtentions.StorageClasses.CNC.DataClasses
     public class CncCommandInfo : INotifyPropertyChanged
     {
         /// <summary>
-        /// No setter raises this event, so a bound view sees new values only when it binds again.
+        /// Raised by every setter, so a bound view sees each new value.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -44,27 +44,32 @@ namespace RensaTec.ElementExtentions.StorageClasses.CNC.DataClasses
         public CncCommand Command
         {
             get => command;
-            set => command = value;
+            set { command = value; OnPropertyChanged(); }
         }
         public string CommandCode
         {
             get => commandCode;
-            set => commandCode = value;
+            set { commandCode = value; OnPropertyChanged(); }
         }
         public double DimensionFromStartEnd
         {
             get => dimensionFromStartEnd;
-            set => dimensionFromStartEnd = value;
+            set { dimensionFromStartEnd = value; OnPropertyChanged(); }
         }
         public double CommandTolerance
         {
             get => commandTolerance;
-            set => commandTolerance = value;
+            set { commandTolerance = value; OnPropertyChanged(); }
         }
         public double CommandLength
         {
             get => commandLength;
-            set => commandLength = value;
+            set { commandLength = value; OnPropertyChanged(); }
+        }
+
+        private void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
     }
 }
