@@ -898,7 +898,7 @@ namespace RensaTec.Utilities.AppDomainUtils
 		}
 		public static void RemoveLibraryPath(Autodesk.Revit.UI.UIControlledApplication application, string displayName, string libraryPath)
 		{
-			 
+			RemoveFromLibraryPath(application, displayName);
 		}
 
 		/// <summary>
