@@ -17,9 +17,9 @@ namespace RensaTec.Revit.Extentions.Utilities
                 return false;
             }
 
-            // A true result from the shared check is treated as a rejection here, so the name
-            // fails and the symbols warning is shown.
-            if (RensaTec.Utilities.StringUtils.CheckForValidName(name))
+            // The shared check is true for a valid name, so a false result fails the name and
+            // shows the symbols warning.
+            if (!RensaTec.Utilities.StringUtils.CheckForValidName(name))
             {
                 MessageBox.Show(
                     Ac.Mui.Localization.GetString("messageValidSymbols"),
