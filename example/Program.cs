@@ -20,7 +20,7 @@ namespace RensaTec.Example
     {
         public static void Main()
         {
-            ConfigAppDomain.InitAppDomain("en", "RensaTecExample", "Settings", "");
+            ConfigAppDomain.InitAppDomain("en", "ExampleData", "Settings", "");
 
             ApplicationData.SerializeXml(new ExampleSettings { Name = "Level 1", Count = 2 }, "example.xml");
             var read = (ExampleSettings)ApplicationData.DeserializeXml(typeof(ExampleSettings), "example.xml");

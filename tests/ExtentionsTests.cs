@@ -96,8 +96,8 @@ namespace RensaTec.Tests
 
             Assert.True(data.StartPlane.Origin.IsAlmostEqualTo(new XYZ(1, 1, 0)));
             Assert.True(data.StartPlane.Normal.IsAlmostEqualTo(new XYZ(0, 0, 1)));
-            Assert.True(data.Curve.IsBound);
-            Assert.False(data.CurveUnbound.IsBound);
+            Assert.True(data.Curve.GetEndPoint(1).IsAlmostEqualTo(new XYZ(1, 1, 5)));
+            Assert.Throws<InvalidOperationException>(() => data.CurveUnbound.GetEndPoint(1));
             Assert.Equal("modelCurve", Assert.Throws<ArgumentNullException>(() => new SortCurvesData(null, data.Curve)).ParamName);
         }
 

@@ -49,7 +49,7 @@ namespace Autodesk.Revit.DB
 
     public abstract class Curve
     {
-        public bool IsBound { get; protected set; } = true;
+        protected bool Bound { get; set; } = true;
 
         public abstract XYZ GetEndPoint(int index);
         public abstract XYZ Evaluate(double parameter, bool normalized);
@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB
 
         public void MakeUnbound()
         {
-            IsBound = false;
+            Bound = false;
         }
     }
 
@@ -79,7 +79,7 @@ namespace Autodesk.Revit.DB
 
         public override XYZ GetEndPoint(int index)
         {
-            if (!IsBound) throw new InvalidOperationException("An unbound curve has no end points.");
+            if (!Bound) throw new InvalidOperationException("An unbound curve has no end points.");
             if (index == 0) return _start;
             if (index == 1) return _end;
             throw new ArgumentOutOfRangeException(nameof(index));
@@ -93,7 +93,7 @@ namespace Autodesk.Revit.DB
 
         public override Curve Clone()
         {
-            return new Line(_start, _end) { IsBound = IsBound };
+            return new Line(_start, _end) { Bound = Bound };
         }
     }
 
