@@ -21,11 +21,12 @@ namespace RensaTec.Tests
     public class UtilitiesTests
     {
         private readonly string _root;
+        private readonly string _sub = Guid.NewGuid().ToString("N");
 
         public UtilitiesTests(AppDataFolder folder)
         {
             _root = folder.Root;
-            ConfigAppDomain.InitAppDomain("de", "Product", Guid.NewGuid().ToString("N"), "https://help.example/tools");
+            ConfigAppDomain.InitAppDomain("de", "Product", _sub, "https://help.example/tools");
         }
 
         private string InAppData(params string[] parts)
@@ -92,27 +93,25 @@ namespace RensaTec.Tests
         [Fact]
         public void GetFileNameCreatesTheFoldersOfANestedName()
         {
-            string sub = ConfigAppDomain.GetValue("ApplicationData_SubProductD27", "");
 
             string path = GetFileName(Path.Combine("a", "b", "report:1.txt"), FileExistsAction.None);
 
-            Assert.Equal(InAppData("Product", sub, "a", "b", "report1.txt"), Normal(path));
-            Assert.True(Directory.Exists(InAppData("Product", sub, "a", "b")));
+            Assert.Equal(InAppData("Product", _sub, "a", "b", "report1.txt"), Normal(path));
+            Assert.True(Directory.Exists(InAppData("Product", _sub, "a", "b")));
         }
 
         [Fact]
         public void ExistingFileActionsDeleteOrIndex()
         {
-            string sub = ConfigAppDomain.GetValue("ApplicationData_SubProductD27", "");
             string path = GetFileName("report.xml", FileExistsAction.None);
             File.WriteAllText(path, "old");
 
             Assert.Equal(path, GetFileName("report.xml", FileExistsAction.None));
             Assert.True(File.Exists(path));
             string indexed = GetFileName("report.xml", FileExistsAction.AddIndex);
-            Assert.Equal(InAppData("Product", sub, "report1.xml"), Normal(indexed));
+            Assert.Equal(InAppData("Product", _sub, "report1.xml"), Normal(indexed));
             File.WriteAllText(indexed, "old");
-            Assert.Equal(InAppData("Product", sub, "report2.xml"), Normal(GetFileName("report.xml", FileExistsAction.AddIndex)));
+            Assert.Equal(InAppData("Product", _sub, "report2.xml"), Normal(GetFileName("report.xml", FileExistsAction.AddIndex)));
 
             Assert.Equal(path, GetFileName("report.xml", FileExistsAction.DeleteOrAddIndex));
             Assert.False(File.Exists(path));

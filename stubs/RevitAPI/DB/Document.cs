@@ -8,16 +8,14 @@ namespace Autodesk.Revit.DB
 {
     public class Document
     {
-        private readonly List<Element> _elements = new List<Element>();
-
         public ProjectLocation ActiveProjectLocation { get; set; } = new ProjectLocation(new ProjectPosition(0, 0, 0, 0));
 
-        internal IList<Element> Elements => _elements;
+        internal List<Element> Elements { get; } = new List<Element>();
 
         internal ElementId Add(Element element)
         {
-            _elements.Add(element);
-            return new ElementId(_elements.Count);
+            Elements.Add(element);
+            return new ElementId(Elements.Count);
         }
     }
 
