@@ -15,6 +15,7 @@ namespace RensaTec.Tests
 
             Assert.True(comparer.Equals(new XYZ(1, 2, 3), new XYZ(1, 2, 3 + 1e-12)));
             Assert.False(comparer.Equals(new XYZ(1, 2, 3), new XYZ(1, 2, 3.001)));
+            Assert.Single(new HashSet<XYZ>(comparer) { new XYZ(1, 2, 3), new XYZ(1, 2, 3 + 1e-12) });
         }
 
         [Fact]

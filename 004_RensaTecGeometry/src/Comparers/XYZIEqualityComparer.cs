@@ -14,9 +14,10 @@ namespace RensaTec.Geometry.Comparers
             return false;
         }
         public int GetHashCode( XYZ bx)
-        {       
-            
-            return bx.GetHashCode();
+        {
+            // Points equal within a tolerance can fall on either side of any rounding, so all
+            // points share one bucket and Equals decides.
+            return 0;
         }
     }
 }

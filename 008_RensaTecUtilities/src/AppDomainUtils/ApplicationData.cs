@@ -754,14 +754,15 @@ namespace RensaTec.Utilities.AppDomainUtils
 				{
 					return false;
 				}
+				return true;
 			}
 
-			return true;
+			return false;
 		}
 
 		/// <summary>
-		/// Also returns null on any error, such as a corrupt or unreadable file, and not only when
-		/// the file is missing. The bool is not read.
+		/// Returns null when the file is missing; with catchExceptions, also on any error such as a
+		/// corrupt or unreadable file, which otherwise is thrown.
 		/// </summary>
 		public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
 		{
@@ -773,7 +774,7 @@ namespace RensaTec.Utilities.AppDomainUtils
 				else
 					return null;
 			}
-			catch (Exception)
+			catch (Exception) when (catchExceptions)
 			{
 				return null;
 			}
@@ -805,16 +806,16 @@ namespace RensaTec.Utilities.AppDomainUtils
 		}
 
 		/// <summary>
-		/// Copy then delete, not a move. The target is cleared first by GetFileName with true. Any
-		/// failure is silently ignored, which can leave both files or neither.
+		/// Copy then delete, not a move. The copy overwrites the target, so a failed copy leaves it
+		/// in place. Any failure is silently ignored, which can leave both files.
 		/// </summary>
 		public static void RenameFile(string pathOld, string pathNew)
 		{
 			try
 			{
 				string sFullFileNameOLD = GetFileName(pathOld, false);
-				string sFullFileNameNEW = GetFileName(pathNew, true);
-				File.Copy(sFullFileNameOLD, sFullFileNameNEW);
+				string sFullFileNameNEW = GetFileName(pathNew, false);
+				File.Copy(sFullFileNameOLD, sFullFileNameNEW, true);
 
 				File.Delete(sFullFileNameOLD);
 

@@ -214,9 +214,9 @@ namespace RensaTec.Utilities.AppDomainUtils
       try
       {
         string url = GetHelpUrl();
-        // GetHelpUrl returns an empty string rather than null when the value is unset, so an empty
-        // link may still be opened. Errors are swallowed.
-        if (url != null)
+        // GetHelpUrl returns an empty string when the value is unset; no link is opened then.
+        // Errors are swallowed.
+        if (!string.IsNullOrEmpty(url))
           Ac.Gui.Controls.HttpLinkLauncher.OpenLink(url);
       }
       catch (Exception){}
