@@ -35,13 +35,13 @@ namespace RensaTec.Tests
         {
             var predicates = new Dictionary<Func<CncConnectionType, bool>, string>
             {
-                { xxAAZZ.IsStudStartPoint, "SBE_PEL SBE_PEN SBE_PML SBE_PMN" },
-                { xxAAZZ.IsStudEndPoint, "STE_PEL STE_PEN STE_PML STE_PMN" },
-                { xxAAZZ.IsPlateOneOfEndPoints, "SBE_PEL SBE_PEN STE_PEL STE_PEN" },
-                { xxAAZZ.IsPlateStartPoint, "SM_PSEL SM_PSEN" },
-                { xxAAZZ.IsPlateEndPoint, "SM_PEEL SM_PEEN" },
-                { xxAAZZ.IsStudWithStudStartPoint, "SM_SSEL SM_SSEN" },
-                { xxAAZZ.IsStudWithStudEndPoint, "SM_SEEL SM_SEEN" },
+                { CncConnectionTypeExtensions.IsStudStartPoint, "SBE_PEL SBE_PEN SBE_PML SBE_PMN" },
+                { CncConnectionTypeExtensions.IsStudEndPoint, "STE_PEL STE_PEN STE_PML STE_PMN" },
+                { CncConnectionTypeExtensions.IsPlateOneOfEndPoints, "SBE_PEL SBE_PEN STE_PEL STE_PEN" },
+                { CncConnectionTypeExtensions.IsPlateStartPoint, "SM_PSEL SM_PSEN" },
+                { CncConnectionTypeExtensions.IsPlateEndPoint, "SM_PEEL SM_PEEN" },
+                { CncConnectionTypeExtensions.IsStudWithStudStartPoint, "SM_SSEL SM_SSEN" },
+                { CncConnectionTypeExtensions.IsStudWithStudEndPoint, "SM_SEEL SM_SEEN" },
             };
             var all = (CncConnectionType[])Enum.GetValues(typeof(CncConnectionType));
             Assert.Equal(16, all.Length);

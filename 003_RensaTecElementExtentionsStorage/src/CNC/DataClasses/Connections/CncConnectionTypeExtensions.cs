@@ -5,7 +5,7 @@ namespace RensaTec.ElementExtentions.StorageClasses.CNC.DataClasses.Connections
     /// one value can satisfy several predicates and callers must not treat them as mutually
     /// exclusive.
     /// </summary>
-    public static class xxAAZZ
+    public static class CncConnectionTypeExtensions
     {
         /// <summary>
         /// Если  сваривается точка старта шпильки к пластине.
