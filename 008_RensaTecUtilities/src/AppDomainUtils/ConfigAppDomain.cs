@@ -254,7 +254,7 @@ namespace RensaTec.Utilities.AppDomainUtils
         Parameter parameter = component.Parameters.Find(x => x.Key == "AppGuid");
         if (parameter != null && !string.IsNullOrWhiteSpace(parameter.Value))
         {
-          var helpUrl = GetValue(parameter.Value + "HelpUrl", "") as string;
+          var helpUrl = GetValue(parameter.Value + "HelpUrl", "");
           if (!string.IsNullOrWhiteSpace(helpUrl))
           return helpUrl;
         }

@@ -24,7 +24,7 @@ namespace RensaTec.Revit.Extentions.Common.Controls.Modify2MenuCommands
         public static void CalculateCoordinates(CalculateCoordinates.CurveCalculationtype pointType, string parameterName, List<Element> elements, UIApplication uiApp)
         {
             // One calculator is shared by all elements in the loop.
-            CalculateCoordinates CalculateCoordinates = new CalculateCoordinates(uiApp, true);
+            CalculateCoordinates calculateCoordinates = new CalculateCoordinates(uiApp, true);
             foreach (Element item in elements)
             {
                 Parameter parameter = ParameterUtilsAc.GetParameter(item, parameterName);
@@ -32,7 +32,7 @@ namespace RensaTec.Revit.Extentions.Common.Controls.Modify2MenuCommands
                 // a non-text field are skipped without error.
                 if (parameter != null && parameter.Definition.GetDataType() == SpecTypeId.String.Text)
                 {
-                    string value = CalculateCoordinates.CalculateCoordinatess(item, pointType);
+                    string value = calculateCoordinates.CalculateCoordinatess(item, pointType);
                     parameter.Set(value);
                 }
             }

@@ -3,13 +3,13 @@ using System;
 
 namespace Ac.Revit.SmartBrowserDock.Common.Construction
 {
-	public class QuickFactory<T, THeper> : IFactory<T, THeper>
+	public class QuickFactory<T, THelper> : IFactory<T, THelper>
 	{
 		#region Private
 
 		#region Properties
 
-		private Func<THeper, T> _factoryMethod;
+		private Func<THelper, T> _factoryMethod;
 
 		#endregion
 
@@ -17,7 +17,7 @@ namespace Ac.Revit.SmartBrowserDock.Common.Construction
 
 		#region Constructor
 
-		public QuickFactory(Func<THeper, T> factoryMethod)
+		public QuickFactory(Func<THelper, T> factoryMethod)
 		{
 			// Rejecting null here means Construct never needs its own null check; the factory
 			// always holds a delegate once built.
@@ -29,7 +29,7 @@ namespace Ac.Revit.SmartBrowserDock.Common.Construction
 
 		#region Public
 
-		public T Construct(THeper helper)
+		public T Construct(THelper helper)
 		{
 			// The helper is passed through unchanged; exceptions from the delegate propagate to
 			// the caller.
